@@ -66,20 +66,19 @@ public class Parkingstrategy : MonoBehaviour {
 			switch (tempobj) {
 			case parked.leftPark: 
 				park1 = false;
-				// The exit logs name bays off by one against the enter logs.
-				Debug.Log ("enter parking exit");
+				Debug.Log ("enter parking1 exit");
 				break;
 			case parked.rightPark: 
 				park2 = false;
-				Debug.Log ("enter parking1 exit");
+				Debug.Log ("enter parking2 exit");
 				break;
 			case parked.upwardleft: 
 				park3 = false;
-				Debug.Log ("enter parking2 exit");
+				Debug.Log ("enter parking3 exit");
 				break;
 			case parked.upwardright: 
 				park4 = false;
-				Debug.Log ("enter parking3 exit");
+				Debug.Log ("enter parking4 exit");
 				break;
 			}
 		}
