@@ -13,10 +13,7 @@ public class PathShow : MonoBehaviour
 		// GetComponentsInChildren includes this transform itself, so the filter below drops it by
 		// name.
 		Nodes = transform.GetComponentsInChildren<Transform> ();
-		GameObject temp = transform.gameObject;
-		Transform[] pathWay = Array.FindAll (Nodes, child => { if (child.name != temp.name)
-
-				return true; return false; });
+		Transform[] pathWay = Array.FindAll (Nodes, child => child.name != name);
 
 		
 		Gizmos.color = Color.red;
