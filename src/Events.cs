@@ -5,7 +5,7 @@ public class Events : MonoBehaviour {
 	public void Deactivate()
 	{
 		// Hides its own object, so a caller can dismiss it without holding a reference.
-		transform.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 
 }
